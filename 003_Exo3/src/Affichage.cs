@@ -1,0 +1,72 @@
+using System;
+
+namespace Exo3
+{
+    class Affichage
+    {
+        private int nbAlbum;
+        /// <summary>
+        /// Fixed capacity of 30; nbAlbum is both the count and the next free slot.
+        /// </summary>
+        private UnAlbum[] album = new UnAlbum[30];
+
+        public Affichage()
+        {
+            nbAlbum = 0;
+            Boolean fin = false;
+            // The menu loop runs inside the constructor, so constructing this object runs the
+            // whole session.
+            while (!fin)            {
+                switch (displayMenu())
+                {
+                    case '1':
+                        nouvelAlbum();
+                        break;
+                    case '2':
+                        afficherAlbum();
+                        break;
+                    case 'Q':
+                    case 'q':
+                        fin = true;
+                        break;
+                }
+            }
+        }
+
+        private void nouvelAlbum()
+        {
+            Console.WriteLine("Nom de l'album : ");
+            String NomA = Console.ReadLine();
+
+            Console.WriteLine("Nom de l'artiste : ");
+            String nomArtiste = Console.ReadLine();
+
+            // A 31st album throws IndexOutOfRangeException, since nothing checks nbAlbum against
+            // the array length.
+            album[nbAlbum] = new UnAlbum(NomA, nomArtiste);
+            nbAlbum++;
+        }
+
+        private void afficherAlbum()
+        {
+            for (int i = 0; i < nbAlbum; i++)
+                Console.WriteLine("Album " + i.ToString()+" "+album[i].toString());
+
+            Console.WriteLine("Vous avez " + nbAlbum + " album(s)");
+            Console.ReadLine();
+        }
+
+        private Char displayMenu()
+        {
+            Char choix;
+            Console.Clear();
+            Console.Write("Menu\n1 - Nouvel album\n2 - Afficher l'album\nQ - Quitter\nVotre choix : ");
+            String lectureString = Console.ReadLine();
+            // Only single-character input parses; anything else returns '0', which matches no case
+            // and redraws the menu.
+            if (Char.TryParse(lectureString, out choix))
+                return choix;
+            return '0';
+        }
+    }
+}
