@@ -6,7 +6,8 @@ namespace Exo3
     {
         private int nbAlbum;
         /// <summary>
-        /// Fixed capacity of 30; nbAlbum is both the count and the next free slot.
+        /// Room for 30 to start with, doubled by nouvelAlbum when full; nbAlbum is both the count
+        /// and the next free slot.
         /// </summary>
         private UnAlbum[] album = new UnAlbum[30];
 
@@ -41,8 +42,8 @@ namespace Exo3
             Console.WriteLine("Nom de l'artiste : ");
             String nomArtiste = Console.ReadLine();
 
-            // A 31st album throws IndexOutOfRangeException, since nothing checks nbAlbum against
-            // the array length.
+            // A full array doubles, so a 31st album is kept too.
+            if (nbAlbum == album.Length) Array.Resize(ref album, album.Length * 2);
             album[nbAlbum] = new UnAlbum(NomA, nomArtiste);
             nbAlbum++;
         }
