@@ -59,6 +59,11 @@ namespace Tests
         {
             string sortie = Lancer("Exo3", "1\nAbbey Road\nBeatles\nx\n1\nThriller\nJackson\n2\n\nq\n");
             Assert.Contains("Album 0 [Album : Abbey Road - Artiste : Beatles]\nAlbum 1 [Album : Thriller - Artiste : Jackson]\nVous avez 2 album(s)", sortie);
+
+            string entree = "";
+            for (int i = 0; i < 31; i++) entree += "1\nA" + i + "\nB" + i + "\n";
+            sortie = Lancer("Exo3", entree + "2\n\nq\n");
+            Assert.Contains("Album 30 [Album : A30 - Artiste : B30]\nVous avez 31 album(s)", sortie);
         }
 
         [Fact]
