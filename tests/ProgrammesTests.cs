@@ -90,9 +90,9 @@ namespace Tests
         [Fact]
         public void Exo5_SaisitModifieEtAfficheLesAlbums()
         {
-            string sortie = Lancer("Exo5", "2\n1\nA1\nB1\nA2\nB2\n2\n3\n1\nC1\nD1\n4\n1\nq\n");
+            string sortie = Lancer("Exo5", "2\n1\nA1\nB1\nA2\nB2\n2\n3\n1\nC{1}\nD}\n4\n1\nq\n");
             Assert.Contains("Album #0 : A1 - Artiste #0 : B1\nAlbum #1 : A2 - Artiste #1 : B2\n", sortie);
-            Assert.Contains("Quel numéro ? Album #1 : C1 - Artiste #1 : D1\n", sortie);
+            Assert.Contains("Quel numéro ? Album #1 : C{1} - Artiste #1 : D}\n", sortie);
         }
 
         [Theory]

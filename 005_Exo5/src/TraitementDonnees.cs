@@ -91,7 +91,7 @@ namespace Exo5
             {
                 // The same argument fills both {0} placeholders, so album and artist share the
                 // index.
-                Console.WriteLine("Album #{0} : "+ albums[index].Nom + " - Artiste #{0} : " + albums[index].Artiste, index);
+                Console.WriteLine("Album #{0} : {1} - Artiste #{0} : {2}", index, albums[index].Nom, albums[index].Artiste);
             }
         }
 
