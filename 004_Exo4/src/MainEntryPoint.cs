@@ -9,7 +9,8 @@ namespace Exo4
             Console.Write("Entrer un nombre à factoriser : ");
             string value = Console.ReadLine();
             int nb;
-            if (int.TryParse(value, out nb))
+            // Zero and negative numbers have no prime factors; zero would never finish factorising.
+            if (int.TryParse(value, out nb) && nb > 0)
             {
                 Factorisation f = new Factorisation(nb);
                 int[] tmp = f.GetFacteurs;
