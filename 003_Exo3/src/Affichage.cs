@@ -62,7 +62,8 @@ namespace Exo3
             Char choix;
             Console.Clear();
             Console.Write("Menu\n1 - Nouvel album\n2 - Afficher l'album\nQ - Quitter\nVotre choix : ");
-            String lectureString = Console.ReadLine();
+            // End of input counts as Q, so the menu does not redraw forever.
+            String lectureString = Console.ReadLine() ?? "q";
             // Only single-character input parses; anything else returns '0', which matches no case
             // and redraws the menu.
             if (Char.TryParse(lectureString, out choix))

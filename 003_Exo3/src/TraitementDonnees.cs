@@ -58,7 +58,8 @@ namespace Exo3
             Console.Write("Menu\n1 - Nouvel album\n2 - Afficher l'album\nQ - Quitter\nVotre choix : ");
 
             // k est de type string
-            string k = Console.ReadLine();
+            // End of input counts as Q, so the menu does not redraw forever.
+            string k = Console.ReadLine() ?? "q";
 
             // si la valeur contenue dans la variable k est un char (c-a-d un et un seul caractère)
             // Alors on retourne ce caractère

@@ -99,7 +99,8 @@ namespace Exo5
         {
             //affichage du Menu
             Console.Write("Menu\n1 - Nouvel album\n2 - Afficher l'album\n3 - Modifier un album\n4 - Afficher un album\nQ - Quitter\nVotre choix : ");
-            string strChoice = Console.ReadLine();
+            // End of input counts as Q, so the menu does not redraw forever.
+            string strChoice = Console.ReadLine() ?? "q";
             char choice;
             // char.TryParse only accepts input of exactly one character; anything else yields a
             // space, which matches no menu case and redisplays the menu.
