@@ -10,7 +10,7 @@ namespace exo2b
 
         static string mois(int num)
         {
-            if (num <0 || num >= 12)
+            if (num <0 || num >= LesMois.Length)
                 return ("mois ####");
             else
                 return (LesMois[num]);
@@ -23,7 +23,7 @@ namespace exo2b
         static string jours(int num)
         {
             string[] lesjours = Enum.GetNames(typeof(LesJours));
-            if (num < 0 || num >= 7)
+            if (num < 0 || num >= lesjours.Length)
                 return ("jour ####");
             else
             {
