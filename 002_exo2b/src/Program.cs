@@ -46,8 +46,7 @@ namespace exo2b
         /// </summary>
         static void scanDate(string date, out int jour, out int val, out int mois)
         {
-            string parse = "/.:-";
-            char[] sep = parse.ToCharArray();
+            char[] sep = "/.:-".ToCharArray();
             string[] toks = date.Split(sep, 3);
             jour = Convert.ToInt32(toks[0]) - 1;
             val = Convert.ToInt32(toks[1]);
