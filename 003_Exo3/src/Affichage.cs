@@ -37,14 +37,14 @@ namespace Exo3
         private void nouvelAlbum()
         {
             Console.WriteLine("Nom de l'album : ");
-            String NomA = Console.ReadLine();
+            String nomAlbum = Console.ReadLine();
 
             Console.WriteLine("Nom de l'artiste : ");
             String nomArtiste = Console.ReadLine();
 
             // A full array doubles, so a 31st album is kept too.
             if (nbAlbum == album.Length) Array.Resize(ref album, album.Length * 2);
-            album[nbAlbum] = new UnAlbum(NomA, nomArtiste);
+            album[nbAlbum] = new UnAlbum(nomAlbum, nomArtiste);
             nbAlbum++;
         }
 
