@@ -14,7 +14,7 @@ namespace Exo4
             clearfacteurs();
         }
 
-        public int[] GetFacteurs
+        public int[] Facteurs
         {
             get { return facteurs; }
         }

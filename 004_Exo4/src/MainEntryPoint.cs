@@ -13,11 +13,10 @@ namespace Exo4
             if (int.TryParse(value, out nb) && nb > 0)
             {
                 Factorisation f = new Factorisation(nb);
-                int[] tmp = f.GetFacteurs;
                 // The leading 1 keeps the product well formed when there are no factors: 12 prints
                 // "12 = 1 * 2 * 2 * 3".
-                Console.Write("" + nb + " = 1");
-                foreach (int val in tmp) Console.Write(" * " + val);
+                Console.Write(nb + " = 1");
+                foreach (int val in f.Facteurs) Console.Write(" * " + val);
                 Console.WriteLine();
                 // This waits for Enter so the result stays visible.
                 Console.ReadLine();
