@@ -57,8 +57,7 @@ namespace Exo3
         /// </summary>
         public string toString()
         {
-            string chaineRetourne = "[Album : " + Nom + " - Artiste : " + Artiste + "]";
-            return chaineRetourne;
+            return "[Album : " + Nom + " - Artiste : " + Artiste + "]";
         }
     }
 }
