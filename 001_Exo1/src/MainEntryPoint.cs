@@ -6,7 +6,7 @@ namespace Exo1
         {
             // Constructing Age runs the whole prompt, check and display sequence; nothing else
             // follows.
-            var age = new Age();
+            new Age();
             
         }
     }

@@ -5,7 +5,7 @@ namespace Exo3
         static void Main(string[] args)
         {
             // Constructing Affichage runs the menu until the user quits.
-            Affichage a = new Affichage();
+            new Affichage();
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Exo5
         {
             // The constructor runs the whole menu loop, so Main only builds the object and ends
             // when the user quits.
-            TraitementDonnees traitement = new TraitementDonnees();
+            new TraitementDonnees();
         }
     }
 }
